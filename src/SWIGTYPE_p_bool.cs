@@ -1,0 +1,23 @@
+namespace ScanDataHighLevelSdk {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_bool {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_bool(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_bool() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_bool obj) {
+    // A null wrapper gives native code a zero pointer instead of throwing.
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
