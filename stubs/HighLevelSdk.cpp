@@ -173,7 +173,7 @@ int ScanDataHighLevelSdkC_Generate__SWIG_0(Sdk *sdk, const char *file, unsigned 
   out << "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<LandXML>\n"
       << "  <Units linear=\"" << linearNames[u[0]] << "\" angle=\"" << angleNames[u[1]] << "\" latLongAngle=\"" << angleNames[u[2]]
       << "\" temperature=\"" << temperatureNames[u[3]] << "\" pressure=\"" << pressureNames[u[4]] << "\"/>\n"
-      << "  <HexagonLandXML xmlns=\"urn:schema/HeXML-" << version << "\" version=\"" << version << "\">\n";
+      << "  <HeXML xmlns=\"urn:schema/HeXML-" << version << "\" version=\"" << version << "\">\n";
   for (const Station &s : sdk->stations) {
     if (!s.selected) continue;
     out << "    <Station name=\"" << Escape(s.name) << "\" uniqueId=\"" << s.id << "\"";
@@ -183,7 +183,7 @@ int ScanDataHighLevelSdkC_Generate__SWIG_0(Sdk *sdk, const char *file, unsigned 
     }
     out << " clockwise=\"" << (s.clockwise ? "true" : "false") << "\"/>\n";
   }
-  out << "  </HexagonLandXML>\n</LandXML>\n";
+  out << "  </HeXML>\n</LandXML>\n";
   return RC_OK;
 }
 
